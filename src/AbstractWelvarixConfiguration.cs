@@ -21,9 +21,8 @@ namespace Welvarix.FrameBase.Configuration
         public virtual Dictionary<string, string> GetConfigurationFiles()
         {
             var configs = new Dictionary<string, string>();
-            var configpath = string.Empty;
             //从应用程序目录中查找
-            configpath = string.Format(WelvarixConfig, WelvarixPath.GetBasePath());
+            var configpath = string.Format(WelvarixConfig, WelvarixPath.GetBasePath());
             if (File.Exists(configpath))
             {
                 // The application directory wins. The shared configuration folder is only checked
