@@ -9,8 +9,7 @@ namespace Welvarix.FrameBase.Configuration
         {
             // A new instance is created on every call and nothing is cached, so callers do not
             // share state through it.
-            IWelvarixConfiguration config = new DefaultWelvarixConfiguration();
-            return config;
+            return new DefaultWelvarixConfiguration();
         }
 
     }
